@@ -15,6 +15,7 @@ class Handler(http.server.BaseHTTPRequestHandler):
             answer = dict(table[query], query=query, status="success")
         else:
             answer = {"message": "reserved range", "query": query, "status": "fail"}
+        # Compact, keys sorted, as the service answers: GeoData reads the seventh token as the country.
         body = json.dumps(answer, sort_keys=True, separators=(",", ":")).encode()
         self.send_response(200)
         self.send_header("Content-Type", "application/json; charset=utf-8")
