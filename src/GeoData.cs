@@ -32,11 +32,11 @@ public class GeoData : MonoBehaviour
             char[] charSeparators = new char[] { ',', ':', '\"' };
             string[] result = str.Split(charSeparators, System.StringSplitOptions.RemoveEmptyEntries);
             // Relies on the response's field order: after splitting on commas, colons and quotes,
-            // the seventh token must be the country name.
-            if (result[6] == "Pakistan")
+            // the fifth token must be the country name.
+            if (result[4] == "Pakistan")
             {
                 // Any other country leaves an earlier saved value unchanged.
-                PlayerPrefs.SetString("which_country", result[6]);
+                PlayerPrefs.SetString("which_country", result[4]);
             }
         }
 

@@ -12,11 +12,11 @@ class Handler(http.server.BaseHTTPRequestHandler):
     def do_GET(self):
         query = self.client_address[0]
         if query in table:
-            answer = dict(table[query], query=query, status="success")
+            answer = {"status": "success", **table[query], "query": query}
         else:
-            answer = {"message": "reserved range", "query": query, "status": "fail"}
-        # Compact, keys sorted, as the service answers: GeoData reads the seventh token as the country.
-        body = json.dumps(answer, sort_keys=True, separators=(",", ":")).encode()
+            answer = {"status": "fail", "message": "reserved range", "query": query}
+        # Compact, in the service's field order (the table keeps it): GeoData reads the country by its place.
+        body = json.dumps(answer, separators=(",", ":")).encode()
         self.send_response(200)
         self.send_header("Content-Type", "application/json; charset=utf-8")
         self.end_headers()

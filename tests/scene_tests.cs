@@ -27,7 +27,7 @@ public class scene_tests
     public void country_is_saved_only_for_pakistan(string country, string saved)
     {
         string table = Path.GetTempFileName();
-        File.WriteAllText(table, "{\"127.0.0.1\": {\"as\": \"AS65000 Example Net\", \"city\": \"Somewhere\", \"country\": \"" + country + "\"}}");
+        File.WriteAllText(table, "{\"127.0.0.1\": {\"country\": \"" + country + "\", \"countryCode\": \"XX\", \"city\": \"Somewhere\"}}");
         using (Process server = Process.Start(new ProcessStartInfo("python3", "ip-api.py 0 " + table) { RedirectStandardOutput = true }))
         {
             HttpClient.DefaultProxy = new WebProxy("http://127.0.0.1:" + server.StandardOutput.ReadLine());
