@@ -27,10 +27,8 @@ public class GeoData : MonoBehaviour
 
         if (www.error == null)
         {
-            string str = www.text;
-
             char[] charSeparators = new char[] { ',', ':', '\"' };
-            string[] result = str.Split(charSeparators, System.StringSplitOptions.RemoveEmptyEntries);
+            string[] result = www.text.Split(charSeparators, StringSplitOptions.RemoveEmptyEntries);
             // Relies on the response's field order: after splitting on commas, colons and quotes,
             // the fifth token must be the country name.
             if (result[4] == "Pakistan")
@@ -42,7 +40,7 @@ public class GeoData : MonoBehaviour
 
         else
         {
-            UnityEngine.Debug.Log("Done with Error: " + www.error);
+            Debug.Log("Done with Error: " + www.error);
         }
     }
 }
